@@ -1,0 +1,4 @@
+public interface IConfigNode
+{
+    IConfigNode GetOrCreateNode(string path, bool create);
+}
