@@ -27,24 +27,24 @@ namespace jentconverter {
 				fbd.ShowNewFolderButton = false;
 				fbd.RootFolder = Environment.SpecialFolder.MyComputer;
 				if (fbd.ShowDialog() == DialogResult.OK) {
-					string oldpath = fbd.SelectedPath + "\\data";
-					if (!Directory.Exists(oldpath) || !File.Exists(oldpath + "\\settings.xml")) {
+					string oldpath = Path.Combine(fbd.SelectedPath, "data");
+					if (!Directory.Exists(oldpath) || !File.Exists(Path.Combine(oldpath, "settings.xml"))) {
 						MessageBox.Show("В указанной директории нет файлов NeverZennelio, укажите директорию, в которой находится файл NeverZennelio.exe.");
 						DoWork(newpath);
 						return;
 					}
 					else {
 						//copy profiles
-						if ( !Directory.Exists(newpath + "\\profiles") ) {
-							Directory.CreateDirectory(newpath + "\\profiles");
+						if ( !Directory.Exists(Path.Combine(newpath, "profiles")) ) {
+							Directory.CreateDirectory(Path.Combine(newpath, "profiles"));
 						}
-						oldpath = fbd.SelectedPath + "\\profiles";
+						oldpath = Path.Combine(fbd.SelectedPath, "profiles");
 						string [] oldfiles = System.IO.Directory.GetFiles (oldpath, "*.xml", System.IO.SearchOption.TopDirectoryOnly);
 						string text;
 						foreach ( string fl in oldfiles ) {
 							text = System.IO.File.ReadAllText(fl);
 							text = text.Replace("passwords storePassword=\"True\"", "passwords storePassword=\"False\"");
-							System.IO.File.WriteAllText(newpath + "\\profiles\\" + System.IO.Path.GetFileName(fl), text);
+							System.IO.File.WriteAllText(Path.Combine(newpath, "profiles", System.IO.Path.GetFileName(fl)), text);
 						}
 						MessageBox.Show("Настройки успешно импортированы.");
 						return;
