@@ -11,36 +11,20 @@ public class ConverterTests
 {
     readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 
-    // Runs jentconverter.exe in this process as it starts; a timer answers each window that opens:
-    // a message box by OK (its text is logged), the folder dialog by the next folder given, else by Cancel.
+    // Answers the folder dialog by the next folder given, else by Cancel, and logs the answer.
     static List<string> Run(string[] args, params string[] folders)
     {
-        var log = new List<string>();
         var answers = new Queue<string>(folders);
-        Form last = null;
-        using (var timer = new Timer { Interval = 200 })
+        return Desktop.Run("jentconverter.exe", args, form =>
         {
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.Count == 0 ? null : Application.OpenForms[Application.OpenForms.Count - 1];
-                if (form == null || form == last) return;
-                last = form;
-                var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                if (text != null)
-                {
-                    log.Add((string)text.GetValue(form));
-                    form.AcceptButton.PerformClick();
-                    return;
-                }
-                var dialog = (FolderBrowserDialog)form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                bool cancel = answers.Count == 0;
-                log.Add(cancel ? "Cancel" : dialog.SelectedPath = answers.Dequeue());
-                (cancel ? form.CancelButton : form.AcceptButton).PerformClick();
-            };
-            timer.Start();
-            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "jentconverter.exe"), args);
-        }
-        return log;
+            string text = Desktop.MessageText(form);
+            if (text != null) return text;
+            var dialog = (FolderBrowserDialog)form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            bool cancel = answers.Count == 0;
+            text = cancel ? "Cancel" : dialog.SelectedPath = answers.Dequeue();
+            (cancel ? form.CancelButton : form.AcceptButton).PerformClick();
+            return text;
+        });
     }
 
     string Old(bool profiles)

@@ -70,5 +70,14 @@ internal sealed partial class UpdateListForm : Form
         base.Dispose(disposing);
     }
 
+    private void InitializeData()
+    {
+        this.dataGridViewComboBoxColumn1.Items.AddRange(this.statusNames.ToArray());
+        foreach (PackageInfo package in this.packages.Values)
+        {
+            this.dataGridView1.Rows.Add(package.IsSelected, package.Icon, package.Title, package.Category, package.InstalledVersion, package.AvailableVersion, this.statusNames[(int)package.Mode], package.Size, null, package.Author);
+        }
+    }
+
     private List<string> statusNames = new List<string>();
 }
