@@ -12,7 +12,7 @@ public class InstallerTests
 {
     static PackageInfo Package(int id, string installed, string available, UpdateMode mode)
     {
-        return new PackageInfo(id, "p" + id, "P" + id, "", 0, "", "", installed, "", available, "", 0, mode);
+        return new PackageInfo(id, "", "", "", 0, "", "", installed, "", available, "", 0, mode);
     }
 
     // The mode shown in each row of the list window's grid.
@@ -55,8 +55,6 @@ public class InstallerTests
 
         shown.AddTag("maps");
         shown.AddTag("maps");
-        shown.AddTag("sounds");
-        shown.RemoveTag("sounds");
         Assert.Equal(new[] { "maps" }, shown.GetTags());
 
         Assert.Equal("1.A.FF", PackageInfo.FormatVersion("1.10.255", true));

@@ -26,7 +26,7 @@ internal sealed partial class UpdateListForm
         this.dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn { HeaderText = "Категория", ReadOnly = true };
         this.dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn { HeaderText = "Установлена", Width = 80, ReadOnly = true };
         this.dataGridViewTextBoxColumn4 = new DataGridViewTextBoxColumn { HeaderText = "Доступна", Width = 80, ReadOnly = true };
-        this.dataGridViewComboBoxColumn1 = new DataGridViewComboBoxColumn { HeaderText = "Режим", Width = 110 };
+        this.dataGridViewComboBoxColumn1 = new DataGridViewComboBoxColumn { HeaderText = "Режим", Width = 120 };
         this.dataGridViewTextBoxColumn5 = new DataGridViewTextBoxColumn { HeaderText = "Размер", Width = 80, ReadOnly = true };
         this.dataGridViewButtonColumn1 = new DataGridViewButtonColumn { HeaderText = "", Text = "Подробнее", UseColumnTextForButtonValue = true };
         this.dataGridViewTextBoxColumn6 = new DataGridViewTextBoxColumn { HeaderText = "Автор", ReadOnly = true };
