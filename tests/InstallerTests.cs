@@ -15,11 +15,15 @@ public class InstallerTests
         return new PackageInfo(id, "", "", "", 0, "", "", installed, "", available, "", 0, mode);
     }
 
+    static DataGridView Grid(Form form)
+    {
+        return (DataGridView)typeof(UpdateListForm).GetField("dataGridView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
     // The mode shown in each row of the list window's grid.
     static string Modes(Form form)
     {
-        var grid = (DataGridView)typeof(UpdateListForm).GetField("dataGridView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        return string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[6].Value));
+        return string.Join(",", Grid(form).Rows.Cast<DataGridViewRow>().Select(row => row.Cells[6].Value));
     }
 
     [Fact]
@@ -92,6 +96,7 @@ public class InstallerTests
         using (var form = new UpdateListForm(options))
         {
             Assert.Equal("Автоматически,Скрывать", Modes(form));
+            Assert.Equal(new[] { "Скрывать", "Показывать", "Предлагать", "Автоматически" }, ((DataGridViewComboBoxColumn)Grid(form).Columns[6]).Items.Cast<string>());
         }
     }
 
