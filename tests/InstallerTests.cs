@@ -48,8 +48,10 @@ public class InstallerTests
         var suggested = Package(2, "1.0", "1.1", UpdateMode.Suggest);
         var current = Package(3, "1.1", "1.1", UpdateMode.Auto);
         var automatic = Package(4, "1.0", "1.1", UpdateMode.Auto);
-        foreach (var package in new[] { shown, suggested, current, automatic }) package.RefreshNeedsUpdate();
-        Assert.Equal(new[] { false, true, false, true }, new[] { shown.NeedsUpdate, suggested.NeedsUpdate, current.NeedsUpdate, automatic.NeedsUpdate });
+        var twoDigits = Package(5, "1.9", "1.10", UpdateMode.Auto);
+        var notInstalled = Package(6, "", "1.0", UpdateMode.Auto);
+        foreach (var package in new[] { shown, suggested, current, automatic, twoDigits, notInstalled }) package.RefreshNeedsUpdate();
+        Assert.Equal(new[] { false, true, false, true, true, true }, new[] { shown.NeedsUpdate, suggested.NeedsUpdate, current.NeedsUpdate, automatic.NeedsUpdate, twoDigits.NeedsUpdate, notInstalled.NeedsUpdate });
         Assert.Equal(UpdateMode.Auto, PackageInfo.HighestUpdateMode);
 
         Assert.False(PackageInfo.AnyNeedsUpdate(new Dictionary<int, PackageInfo> { { 1, shown }, { 3, current } }));
@@ -69,7 +71,7 @@ public class InstallerTests
     public void XmlConfigNodeSavesWhatItChanges()
     {
         string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        File.WriteAllText(path, "<config old=\"1\"><item /><item /></config>");
+        File.WriteAllText(path, "<config old=\"1\"><item /><item /><item /><group><item /><keep /></group></config>");
         var document = new XmlDocument();
         document.Load(path);
         var root = new XmlConfigNode(document, path, document.DocumentElement);
@@ -77,15 +79,15 @@ public class InstallerTests
         Assert.Equal("none", root.GetAttribute("new", "none"));
         root.SetAttribute("new", "2");
         root.RemoveAttribute("old");
-        Assert.Equal(2, root.GetNodes("item").Count);
-        root.RemoveNodes("item");
+        Assert.Equal(4, root.GetNodes("//item").Count);
+        root.RemoveNodes("//item");
         Assert.Null(root.GetOrCreateNode("proxy", false));
         ((XmlConfigNode)root.GetOrCreateNode("proxy")).SetAttribute("port", "80");
         ((XmlConfigNode)root.GetOrCreateNode("proxy")).AppendNode("host");
         Assert.Equal(Path.GetFileNameWithoutExtension(path), root.GetBaseName());
         root.Save();
         document.Load(path);
-        Assert.Equal("<config new=\"2\"><proxy port=\"80\"><host /></proxy></config>", document.OuterXml);
+        Assert.Equal("<config new=\"2\"><group><keep /></group><proxy port=\"80\"><host /></proxy></config>", document.OuterXml);
         Assert.False(new XmlConfigNode(document, path, document.DocumentElement).HasAttribute("old"));
     }
 

@@ -76,7 +76,7 @@ internal sealed class PackageInfo
 
     internal void RefreshNeedsUpdate()
     {
-        this.NeedsUpdate = ((this.Mode > UpdateMode.Show) && (this.AvailableVersion.CompareTo(this.InstalledVersion) > 0));
+        this.NeedsUpdate = ((this.Mode > UpdateMode.Show) && (new Version(this.AvailableVersion).CompareTo(this.InstalledVersion.Length == 0 ? null : new Version(this.InstalledVersion)) > 0));
     }
 
     internal static bool AnyNeedsUpdate(Dictionary<int, PackageInfo> packages)

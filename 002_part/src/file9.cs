@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 
 internal sealed class XmlConfigNode : IConfigNode
@@ -85,9 +86,9 @@ internal sealed class XmlConfigNode : IConfigNode
 
     public void RemoveNodes(string path)
     {
-        foreach (XmlNode child in this.node.SelectNodes(path))
+        foreach (XmlNode child in this.node.SelectNodes(path).Cast<XmlNode>().ToList())
         {
-            this.node.RemoveChild(child);
+            child.ParentNode.RemoveChild(child);
         }
     }
 
