@@ -2,24 +2,24 @@ internal static class Cipher
 {
     public static byte[] ApplyKeystream(byte[] key, byte[] data)
     {
-        byte num = key[1];
+        byte mask = key[1];
         int length = data.Length;
-        byte num2 = (byte)((length + 11) ^ (num + 7));
-        uint num3 = key[0] | (uint)(key[2] << 8);
-        num3 += (uint)(num2 * 8);
-        ushort num4 = 0;
+        byte feedback = (byte)((length + 11) ^ (mask + 7));
+        uint seed = key[0] | (uint)(key[2] << 8);
+        seed += (uint)(feedback * 8);
+        ushort stream = 0;
         for (int i = 0; i < length; i++)
         {
             if ((i & 1) == 0)
             {
-                num3 = (num3 * 214013) + 0x269ec3;
-                num4 = (ushort)(num3 >> 0x10);
+                seed = (seed * 214013) + 0x269ec3;
+                stream = (ushort)(seed >> 0x10);
             }
-            byte num5 = (byte)num4;
-            num4 = (ushort)(num4 >> 8);
-            byte num6 = data[i];
-            data[i] = (byte)((num6 ^ num) ^ ((byte)(num2 + 3) ^ num5));
-            num2 = num6;
+            byte streamByte = (byte)stream;
+            stream = (ushort)(stream >> 8);
+            byte encrypted = data[i];
+            data[i] = (byte)(encrypted ^ mask ^ (feedback + 3) ^ streamByte);
+            feedback = encrypted;
         }
         return data;
     }

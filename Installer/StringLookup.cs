@@ -34,17 +34,16 @@ internal static class StringLookup
                 Assembly executingAssembly = Assembly.GetExecutingAssembly();
                 debugMode = false;
                 reader = new BinaryReader(executingAssembly.GetManifestResourceStream("\u200B\u2005\u2006\u2005\u2002\u200B\u2008\u2003\u2000\u2000\u2001\u2004"));
-                short num = (short)(reader.ReadInt16() ^ 0x6196);
-                if (num == 0)
+                short fixedKeyLength = (short)(reader.ReadInt16() ^ 0x6196);
+                if (fixedKeyLength == 0)
                 {
                     keyLength = (short)(reader.ReadInt16() ^ 0x5e89);
                 }
                 else
                 {
-                    fixedKey = reader.ReadBytes(num);
+                    fixedKey = reader.ReadBytes(fixedKeyLength);
                 }
-                AssemblyName name = executingAssembly.GetName();
-                publicKeyToken = name.GetPublicKeyToken();
+                publicKeyToken = executingAssembly.GetName().GetPublicKeyToken();
                 if ((publicKeyToken != null) && (publicKeyToken.Length == 0))
                 {
                     publicKeyToken = null;
@@ -63,8 +62,8 @@ internal static class StringLookup
                 key = (length == 0) ? null : reader.ReadBytes(length);
             }
             int count = reader.ReadInt32() ^ position ^ -228131896;
-            bool flag = (count & int.MinValue) != 0;
-            if (flag)
+            bool singleByteChars = (count & int.MinValue) != 0;
+            if (singleByteChars)
             {
                 count &= int.MaxValue;
             }
@@ -73,12 +72,12 @@ internal static class StringLookup
             {
                 for (int i = 0; i < count; i++)
                 {
-                    byte num5 = publicKeyToken[i & 7];
-                    num5 = (byte)((num5 << 3) | (num5 >> 5));
-                    buffer[i] = (byte)(buffer[i] ^ num5);
+                    byte tokenByte = publicKeyToken[i & 7];
+                    tokenByte = (byte)((tokenByte << 3) | (tokenByte >> 5));
+                    buffer[i] = (byte)(buffer[i] ^ tokenByte);
                 }
             }
-            if (flag && !debugMode)
+            if (singleByteChars && !debugMode)
             {
                 char[] chars = new char[count];
                 for (int j = 0; j < count; j++)
