@@ -105,10 +105,8 @@ internal sealed class PackageInfo
 
     internal static string FormatVersion(string version, bool hex)
     {
-        char[] separator = new char[] { '.' };
-        string[] parts = version.Split(separator);
         string result = string.Empty;
-        foreach (string part in parts)
+        foreach (string part in version.Split('.'))
         {
             result = result + StringLookup.Lookup(-1035187586) + int.Parse(part).ToString(hex ? StringLookup.Lookup(-1035188367) : StringLookup.Lookup(-1035178973));
         }

@@ -78,8 +78,7 @@ internal sealed class XmlConfigNode : IConfigNode
         List<IConfigNode> result = new List<IConfigNode>();
         foreach (XmlNode child in this.node.SelectNodes(path))
         {
-            IConfigNode item = new XmlConfigNode(this.document, this.filePath, child);
-            result.Add(item);
+            result.Add(new XmlConfigNode(this.document, this.filePath, child));
         }
         return result;
     }
